@@ -5,7 +5,7 @@ namespace PatchCustomActionLogWriter
     {
         /// <summary>
         /// 概要：引数で指定されたログファイルに、ログ種別とメッセージを書き込む。<br />
-        /// 引数：1．ログファイルのパス、ログ種別、情報メッセージ<br />
+        /// 引数：ログファイルのパス、ログ種別、情報メッセージ<br />
         /// 戻値：なし<br />
         /// </summary>
         public static void Main(string[] p_strArgs)
